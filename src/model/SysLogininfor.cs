@@ -1,0 +1,8 @@
+namespace obvinia.utils.model
+{
+    public class SysLogininfor
+    {
+        public string user_name { get; set; }
+        public string sys_name { get; set; }
+    }
+}
