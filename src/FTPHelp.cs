@@ -13,7 +13,7 @@ namespace obvinia.utils
             string userName = "YOUR_FTP_USER";
             int port = 223;
             string pwd = "YOUR_FTP_PASSWORD";
-            string ipAddress = "203.0.113.10";
+            string ipAddress = Environment.GetEnvironmentVariable("FTP_HOST") ?? "203.0.113.10";
             #endregion
             var cre = new NetworkCredential(userName , pwd );
             using (var conn = new FtpClient(ipAddress, port , userName , pwd ))
@@ -28,7 +28,7 @@ namespace obvinia.utils
                     conn.DataConnectionType = FtpDataConnectionType.PORT;
                     // 进行上传文件
                     FtpStatus state = conn.UploadFile(localFilePath , fileName , FtpRemoteExists.Overwrite , true , FtpVerify.None );
-                    return true;
+                    return state == FtpStatus.Success;
                 }
                 catch (Exception ex)
                 {
@@ -53,13 +53,13 @@ namespace obvinia.utils
             string userName = "YOUR_FTP_USER";
             int port = 223;
             string pwd = "YOUR_FTP_PASSWORD";
-            string ipAddress = "203.0.113.10";
+            string ipAddress = Environment.GetEnvironmentVariable("FTP_HOST") ?? "203.0.113.10";
             #endregion
             string files = filePath + fileName; //本地上传的文件
             //定义一个FileInfo对象，使之与本地文件相关联
             FileInfo fileInfo = new FileInfo(files);
             //创建一个与FTP服务器联接的FTPWebRequest对象
-            string path = "ftp://" + ipAddress + @"/" + fileInfo.Name;//目标
+            string path = "ftp://" + ipAddress + ":" + port + @"/" + fileInfo.Name;//目标
             Uri u = new Uri(path);
             FtpWebRequest reqFtp = (FtpWebRequest)FtpWebRequest.Create(u);
             //指定数据传输类型。
