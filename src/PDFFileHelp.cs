@@ -20,6 +20,7 @@ namespace obvinia.utils
 
             PDFTextStripper stripper = new PDFTextStripper();
             string result = stripper.getText(doc);//读取pdf中所有文本
+            doc.close();//关闭文档，释放文件和内存
 
             return result;
         }
@@ -83,6 +84,7 @@ namespace obvinia.utils
                         }
 
                     }
+                    if (context != "") break;//取关键字之后的第一个时间
 
 
                 }

@@ -17,6 +17,11 @@ namespace org.apache.pdfbox.pdmodel
         {
             return new PDDocument { Document = PdfDocument.Open(File.ReadAllBytes(fileName)) };
         }
+
+        public void close()
+        {
+            Document.Dispose();
+        }
     }
 }
 
