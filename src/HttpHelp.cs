@@ -9,11 +9,11 @@ namespace obvinia.utils
     {
         public static string GetHtml(string url)
         {
-            var httpClient = new System.Net.Http.HttpClient();
+            using var httpClient = new System.Net.Http.HttpClient();
             string url1 = url;
             System.Uri u = new System.Uri(url1);
             //发送Get请求
-            var result = httpClient.GetAsync(u).Result;
+            using var result = httpClient.GetAsync(u).Result;
             result.EnsureSuccessStatusCode();
            string strResult= result.Content.ReadAsStringAsync().Result;
            
@@ -27,7 +27,7 @@ namespace obvinia.utils
             try
             {
 
-                WebClient webClient = new WebClient();
+                using WebClient webClient = new WebClient();
                 NameValueCollection postValues = new NameValueCollection();
                 foreach (var item in dic)
                 {
