@@ -84,10 +84,12 @@ namespace obvinia.utils
 
                 }
                 strm.Close();//记得关闭
+                reqFtp.GetResponse().Close();//取回服务器的回复，上传失败时抛出异常
                 fs.Close();
             }
             catch (Exception e)
             {
+                reqFtp.Abort();//关闭请求流与FTP连接
                 fs.Close();
                 return e.StackTrace;
             }
