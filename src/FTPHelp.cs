@@ -15,7 +15,6 @@ namespace obvinia.utils
             string pwd = "YOUR_FTP_PASSWORD";
             string ipAddress = Environment.GetEnvironmentVariable("FTP_HOST") ?? "203.0.113.10";
             #endregion
-            var cre = new NetworkCredential(userName , pwd );
             using (var conn = new FtpClient(ipAddress, port , userName , pwd ))
             {
                 try

@@ -10,8 +10,7 @@ namespace obvinia.utils
         public static string GetHtml(string url)
         {
             using var httpClient = new System.Net.Http.HttpClient();
-            string url1 = url;
-            System.Uri u = new System.Uri(url1);
+            System.Uri u = new System.Uri(url);
             //发送Get请求
             using var result = httpClient.GetAsync(u).Result;
             result.EnsureSuccessStatusCode();
