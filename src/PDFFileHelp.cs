@@ -39,7 +39,6 @@ namespace obvinia.utils
                 foreach (string item in strs)
                 {
                     string item1 = item.Replace(" ","").Replace(":", "：");
-                item1 = item1.Replace(":", "：");
                 //如果有关键字
                 if (item1.IndexOf(keyWord) >= 0 && item1.IndexOf("：") > -1)
                     {
@@ -52,7 +51,7 @@ namespace obvinia.utils
             return context.Replace(Environment.NewLine,"");
         }
         /// <summary>
-        /// 获取pdf文件中开藓时间
+        /// 获取pdf文件中开标时间
         /// </summary>
         /// <param name="pdfText">带有开标时间标点的</param>
         /// <returns></returns>
@@ -65,7 +64,6 @@ namespace obvinia.utils
             for (int i = 0; i < strs.Length; i++)
             {
                 string item1 = strs[i].Replace(" ", "").Replace(":", "：");
-                item1 =item1.Replace(":", "：");
                 //如果包含关键字
                 if (item1.IndexOf(keyWord) >= 0)
                 {
